@@ -144,14 +144,14 @@ namespace ClientProgrammingSoftwave
         }
         private void listViewRxGroupListInit()
         {
-            int count = listViewRxGroupListUsableMemberInit(listView_RxGroupListUsableMember, MainForm.listRxGroupListMember, MainForm.currentRxGroupList);
+            int count = listViewRxGroupListUsableMemberInit(listView_RxGroupListUsableMember, MainForm.listRxGroupListMember, currentRxGroupList);
             if (count > 0)
             {
                 listView_RxGroupListUsableMemberSelectedIndex = 0;
                 listView_RxGroupListUsableMember.Items[listView_RxGroupListUsableMemberSelectedIndex].Selected = true;
                 listView_RxGroupListUsableMember.Items[listView_RxGroupListUsableMemberSelectedIndex].EnsureVisible();
             }
-            listViewRxGroupListMemberInit(listView_RxGroupListMember, MainForm.listRxGroupListMember, MainForm.currentRxGroupList);
+            listViewRxGroupListMemberInit(listView_RxGroupListMember, MainForm.listRxGroupListMember, currentRxGroupList);
             if (listView_RxGroupListMember.Items.Count > 0)
             {
                 listView_RxGroupListMemberSelectedIndex = 0;
@@ -233,14 +233,14 @@ namespace ClientProgrammingSoftwave
         }
         private void listViewScanListInit()
         {
-            int count = listViewScanListUsableMemberInit(listView_ScanListUsableMember, MainForm.listScanListMember, MainForm.currentScanList);
+            int count = listViewScanListUsableMemberInit(listView_ScanListUsableMember, MainForm.listScanListMember, currentScanList);
             if (count > 0)
             {
                 listView_ScanListUsableMemberSelectedIndex = 0;
                 listView_ScanListUsableMember.Items[listView_ScanListUsableMemberSelectedIndex].Selected = true;
                 listView_ScanListUsableMember.Items[listView_ScanListUsableMemberSelectedIndex].EnsureVisible();
             }
-            listViewScanListMemberInit(listView_ScanListMember, MainForm.listScanListMember, MainForm.currentScanList);
+            listViewScanListMemberInit(listView_ScanListMember, MainForm.listScanListMember, currentScanList);
             if (listView_ScanListMember.Items.Count > 0)
             {
                 listView_ScanListMemberSelectedIndex = 0;
@@ -551,10 +551,10 @@ namespace ClientProgrammingSoftwave
             this.dataGridView1.TopLeftHeaderCell.Value = "NO.";
             this.listView_RxGroupListUsableMember.Columns.Add("", 135);
             this.listView_RxGroupListMember.Columns.Add("", 135);
-            this.dt_SMS.Columns.AddRange(new System.Data.DataColumn[] { 
+            dt_SMS.Columns.AddRange(new System.Data.DataColumn[] { 
             new System.Data.DataColumn("SMS",typeof(string))});
             this.dataGridView2.TopLeftHeaderCell.Value = "NO.";
-            this.dt_AES256.Columns.AddRange(new System.Data.DataColumn[] { 
+            dt_AES256.Columns.AddRange(new System.Data.DataColumn[] { 
             new System.Data.DataColumn("KeyId",typeof(int)),
             new System.Data.DataColumn("AES_Key",typeof(string)),
             new System.Data.DataColumn("Visible",typeof(Boolean))});

@@ -541,7 +541,7 @@ namespace ClientProgrammingSoftwave
                 case 0x04:
                     // Contacts go eight per part, so parts 0..LINKMANS_SIZE/8 - 1 are always all
                     // requested. Parts past the real contact count are sent with an empty payload.
-                    if (cmdPart >= (MainForm.LINKMANS_SIZE / 8 - 1))
+                    if (cmdPart >= (MainForm.LINKMAN_SIZE / 8 - 1))
                     {
                         cmdBlock = 0x05;
                         cmdPage = 0x00;
@@ -556,7 +556,7 @@ namespace ClientProgrammingSoftwave
                 case 0x05:
                     // One page per group list, for all LIST_RX_GROUP_SIZE slots, whether or not
                     // the slot is in use.
-                    if (cmdPage >= MainForm.LIST_RX_GROUP_SIZE - 1)
+                    if (cmdPage >= MainForm.RX_GROUP_LIST_SIZE - 1)
                     {
                         cmdBlock = 0x06;
                         cmdPage = 0x00;
@@ -584,7 +584,7 @@ namespace ClientProgrammingSoftwave
 
                 // One page per scan list, for all SCANLIST_SIZE slots.
                 case 0x07:
-                    if (cmdPage >= MainForm.SCANLIST_SIZE - 1)
+                    if (cmdPage >= MainForm.SCAN_LIST_SIZE - 1)
                     {
                         cmdBlock = 0x08;
                         cmdPage = 0x00;
@@ -665,7 +665,7 @@ namespace ClientProgrammingSoftwave
                     break;
 
                 case 0x84:
-                    if (cmdPart >= (MainForm.LINKMANS_SIZE / 8 - 1))
+                    if (cmdPart >= (MainForm.LINKMAN_SIZE / 8 - 1))
                     {
                         cmdBlock = 0x85;
                         cmdPage = 0x00;
@@ -678,7 +678,7 @@ namespace ClientProgrammingSoftwave
                     break;
 
                 case 0x85:
-                    if (cmdPage >= MainForm.LIST_RX_GROUP_SIZE - 1)
+                    if (cmdPage >= MainForm.RX_GROUP_LIST_SIZE - 1)
                     {
                         cmdBlock = 0x86;
                         cmdPage = 0x00;
@@ -704,7 +704,7 @@ namespace ClientProgrammingSoftwave
                     break;
 
                 case 0x87:
-                    if (cmdPage >= MainForm.SCANLIST_SIZE - 1)
+                    if (cmdPage >= MainForm.SCAN_LIST_SIZE - 1)
                     {
                         cmdBlock = 0x88;
                         cmdPage = 0x00;
@@ -1350,12 +1350,12 @@ namespace ClientProgrammingSoftwave
             // The channel-count table always takes 64 bytes, whatever the zone count, as on the
             // sending side.
             index += 64;
-            if ((listByte[tmpIndex][index] < 1) || (listByte[tmpIndex][index] > MainForm.LINKMANS_SIZE))
+            if ((listByte[tmpIndex][index] < 1) || (listByte[tmpIndex][index] > MainForm.LINKMAN_SIZE))
             {
                 return false;
             }
             index++;
-            if ((listByte[tmpIndex][index] < 1) || (listByte[tmpIndex][index] > MainForm.LIST_RX_GROUP_SIZE))
+            if ((listByte[tmpIndex][index] < 1) || (listByte[tmpIndex][index] > MainForm.RX_GROUP_LIST_SIZE))
             {
                 return false;
             }
@@ -1365,7 +1365,7 @@ namespace ClientProgrammingSoftwave
                 return false;
             }
             index++;
-            if ((listByte[tmpIndex][index] < 1) || (listByte[tmpIndex][index] > MainForm.SCANLIST_SIZE))
+            if ((listByte[tmpIndex][index] < 1) || (listByte[tmpIndex][index] > MainForm.SCAN_LIST_SIZE))
             {
                 return false;
             }

@@ -713,8 +713,9 @@ namespace ClientProgrammingSoftwave
                                 if (zoneNum > 1) { zoneNum--; }
                                 else { return; }
                                 // The tree node and the three per-zone lists must lose the same
-                                // position so that zone indexes stay aligned across them.
-                                node2.Nodes.RemoveAt(node3.Index);
+                                // position so that zone indexes stay aligned across them. The
+                                // node is removed last, since Mono reads its Index as 0 once it
+                                // has left its parent.
                                 listZoneName.RemoveAt(node3.Index);
                                 listChannelName.RemoveAt(node3.Index);
                                 listChannelInfo.RemoveAt(node3.Index);
@@ -776,6 +777,7 @@ namespace ClientProgrammingSoftwave
                                         }
                                     }
                                 }
+                                node2.Nodes.RemoveAt(node3.Index);
                                 return;
                             }
                         }

@@ -104,8 +104,8 @@ namespace ClientProgrammingSoftwave
 
                                         // Tree node, name and data row are removed at the same
                                         // index so the three stay aligned, since all later code
-                                        // indexes them by currentChannel.
-                                        nodeChannel.Nodes.RemoveAt(chldnod.Index);
+                                        // indexes them by currentChannel. The node goes last, as
+                                        // Mono reads its Index as 0 once it has left its parent.
                                         listChannelName[currentZone].RemoveAt(chldnod.Index);
                                         listChannelInfo[currentZone].Rows.RemoveAt(chldnod.Index);
                                         currentChannel = chldnod.Index;
@@ -161,6 +161,7 @@ namespace ClientProgrammingSoftwave
                                                 }
                                             }
                                         }
+                                        nodeChannel.Nodes.RemoveAt(chldnod.Index);
                                         return;
                                     }
                                 }

@@ -150,7 +150,6 @@ namespace ClientProgrammingSoftwave
                                         // At least one receive group list always remains.
                                         if (listRxGroupListName.Count <= 1) // RxGroupList can't empty
                                             return;
-                                        tn3.Nodes.RemoveAt(tn4.Index);
                                         listRxGroupListName.RemoveAt(tn4.Index);
 
                                         currentRxGroupList = tn4.Index;
@@ -169,6 +168,9 @@ namespace ClientProgrammingSoftwave
 
                                         listRxGroupListMember.RemoveAt(tn4.Index);
                                         listViewRxGroupListInit();
+                                        // The node goes last: Mono reads its Index as 0 once
+                                        // it has left its parent.
+                                        tn3.Nodes.RemoveAt(tn4.Index);
                                         return;
                                     }
                                 }
@@ -515,7 +517,6 @@ namespace ClientProgrammingSoftwave
                                 // At least one scan list always remains.
                                 if (listScanListName.Count <= 1) // ScanList can't empty
                                     return;
-                                tn2.Nodes.RemoveAt(tn3.Index);
                                 listScanListName.RemoveAt(tn3.Index);
                                 listScanListMember.RemoveAt(tn3.Index);
                                 currentScanList = tn3.Index;
@@ -531,6 +532,9 @@ namespace ClientProgrammingSoftwave
                                 comboBox_ScanListSelect.Items.RemoveAt(tn3.Index + 1);
 
                                 listViewScanListInit();
+                                // The node goes last: Mono reads its Index as 0 once it has
+                                // left its parent.
+                                tn2.Nodes.RemoveAt(tn3.Index);
                                 return;
                             }
                         }

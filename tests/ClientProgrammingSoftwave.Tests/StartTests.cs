@@ -10,6 +10,7 @@ namespace ClientProgrammingSoftwave.Tests
         {
             Ui.Run(() =>
             {
+                Ui.New();
                 TreeView tree = Ui.Get<TreeView>("treeView1");
                 TreeNode root = tree.Nodes[0];
                 Assert.Equal("R330", root.Text);

@@ -111,6 +111,68 @@ namespace ClientProgrammingSoftwave.Tests
             return texts;
         }
 
+        /// <summary>
+        /// Brings the control's tab page to the front, as a user would, and clicks it.
+        /// </summary>
+        public static void Click(string name)
+        {
+            Button button = Get<Button>(name);
+            Show(button);
+            button.PerformClick();
+        }
+
+        public static void Show(Control control)
+        {
+            for (Control c = control; c != null; c = c.Parent)
+            {
+                if (c is TabPage)
+                {
+                    Get<TabControl>("tabControl1").SelectedTab = (TabPage)c;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Focuses the control, sets its text and moves the focus on, which raises its Leave.
+        /// </summary>
+        public static void Type(string name, string text)
+        {
+            Control control = Get<Control>(name);
+            Show(control);
+            Form.ActiveControl = control;
+            control.Text = text;
+            Form.ActiveControl = Get<TreeView>("treeView1");
+        }
+
+        /// <summary>
+        /// Sends one key to the control's KeyPress and tells whether it was refused.
+        /// </summary>
+        public static bool Refused(Control control, char key)
+        {
+            KeyPressEventArgs e = new KeyPressEventArgs(key);
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+            return e.Handled;
+        }
+
+        /// <summary>
+        /// File > New through DeviceInfoForm: a fresh default configuration for the model and band.
+        /// </summary>
+        public static void New(int model = 0, int band = 3)
+        {
+            Dialogs(() => Get<ToolStripMenuItem>("NewToolStripMenuItem").PerformClick(), f =>
+            {
+                Find<ComboBox>(f, "comboBox_DeviceType").SelectedIndex = model;
+                Find<ComboBox>(f, "comboBox_FreqRange").SelectedIndex = band;
+                Find<Button>(f, "button_OK").PerformClick();
+            });
+        }
+
+        public static void Select(ListView listView, int index)
+        {
+            listView.FocusedItem = listView.Items[index];
+            listView.Items[index].Selected = true;
+        }
+
         public static Action<Form> Answer(DialogResult result)
         {
             return f => f.DialogResult = result;

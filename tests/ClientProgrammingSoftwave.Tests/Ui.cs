@@ -133,15 +133,33 @@ namespace ClientProgrammingSoftwave.Tests
         }
 
         /// <summary>
-        /// Focuses the control, sets its text and moves the focus on, which raises its Leave.
+        /// Focuses the control, changes it and moves the focus on, which raises its Leave.
         /// </summary>
-        public static void Type(string name, string text)
+        public static void Leave(string name, Action<Control> change)
         {
             Control control = Get<Control>(name);
             Show(control);
             Form.ActiveControl = control;
-            control.Text = text;
+            change(control);
             Form.ActiveControl = Get<TreeView>("treeView1");
+        }
+
+        public static void Type(string name, string text)
+        {
+            Leave(name, c => c.Text = text);
+        }
+
+        /// <summary>
+        /// Types into a cell's editor and moves to another cell, which commits the edit.
+        /// </summary>
+        public static void Edit(string grid, int row, int column, Action<Control> change)
+        {
+            DataGridView dgv = Get<DataGridView>(grid);
+            Show(dgv);
+            dgv.CurrentCell = dgv[column, row];
+            dgv.BeginEdit(true);
+            change(dgv.EditingControl);
+            dgv.CurrentCell = dgv[column == 0 ? 1 : 0, row];
         }
 
         /// <summary>

@@ -159,7 +159,14 @@ namespace ClientProgrammingSoftwave.Tests
             dgv.CurrentCell = dgv[column, row];
             dgv.BeginEdit(true);
             change(dgv.EditingControl);
-            dgv.CurrentCell = dgv[column == 0 ? 1 : 0, row];
+            if (dgv.ColumnCount > 1)
+            {
+                dgv.CurrentCell = dgv[column == 0 ? 1 : 0, row];
+            }
+            else
+            {
+                dgv.CurrentCell = dgv[0, row == 0 ? 1 : 0];
+            }
         }
 
         /// <summary>

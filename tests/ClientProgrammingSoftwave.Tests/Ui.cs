@@ -33,6 +33,26 @@ namespace ClientProgrammingSoftwave.Tests
                         {
                             form = new MainForm();
                             form.Shown += (s, e) => shown.Set();
+                            // A dialog that no test answers within seconds (a job that broke)
+                            // is cancelled, so the test fails instead of hanging.
+                            Dictionary<Form, DateTime> open = new Dictionary<Form, DateTime>();
+                            System.Windows.Forms.Timer watchdog = new System.Windows.Forms.Timer();
+                            watchdog.Interval = 500;
+                            watchdog.Tick += (s, e) =>
+                            {
+                                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible && f.Modal).ToList())
+                                {
+                                    if (!open.ContainsKey(dialog))
+                                    {
+                                        open[dialog] = DateTime.Now;
+                                    }
+                                    else if (DateTime.Now - open[dialog] > TimeSpan.FromSeconds(5))
+                                    {
+                                        dialog.DialogResult = DialogResult.Cancel;
+                                    }
+                                }
+                            };
+                            watchdog.Start();
                             Application.Run(form);
                         });
                         thread.SetApartmentState(ApartmentState.STA);

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -18,9 +17,8 @@ namespace ClientProgrammingSoftwave.Tests
             return f =>
             {
                 FileDialog fileDialog = Ui.Get<FileDialog>(dialog);
-                Func<string, object> field = name => typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fileDialog);
-                ((ComboBox)field("fileNameComboBox")).Text = path;
-                ((Button)field("openSaveButton")).PerformClick();
+                Ui.Field<ComboBox>(fileDialog, "fileNameComboBox").Text = path;
+                Ui.Field<Button>(fileDialog, "openSaveButton").PerformClick();
             };
         }
 

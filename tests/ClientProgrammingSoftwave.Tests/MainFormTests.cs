@@ -161,8 +161,7 @@ namespace ClientProgrammingSoftwave.Tests
         private static void ClickNode(TreeNode node)
         {
             TreeView tree = Ui.Get<TreeView>("treeView1");
-            typeof(TreeView).GetMethod("OnAfterSelect", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(tree, new object[] { new TreeViewEventArgs(node, TreeViewAction.ByMouse) });
+            Ui.Call(tree, "OnAfterSelect", new TreeViewEventArgs(node, TreeViewAction.ByMouse));
         }
 
         [Fact]

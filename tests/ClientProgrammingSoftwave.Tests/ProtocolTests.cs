@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
@@ -15,14 +14,9 @@ namespace ClientProgrammingSoftwave.Tests
     {
         private static readonly Encoding Gbk = Encoding.GetEncoding("GBK");
 
-        private static T Field<T>(Form form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-        }
-
         private static string Request(Form form)
         {
-            return string.Format("{0:X2}/{1}/{2}", Field<byte>(form, "cmdBlock"), Field<byte>(form, "cmdPage"), Field<byte>(form, "cmdPart"));
+            return string.Format("{0:X2}/{1}/{2}", Ui.Field<byte>(form, "cmdBlock"), Ui.Field<byte>(form, "cmdPage"), Ui.Field<byte>(form, "cmdPart"));
         }
 
         private static byte[] Frame(Form form, string request, byte[] payload)

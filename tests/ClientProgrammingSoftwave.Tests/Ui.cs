@@ -83,7 +83,22 @@ namespace ClientProgrammingSoftwave.Tests
 
         public static T Get<T>(string name)
         {
-            return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
+            return Field<T>(Form, name);
+        }
+
+        /// <summary>
+        /// Reads a private field, declared on the target's own type or on one it derives from.
+        /// </summary>
+        public static T Field<T>(object target, string name)
+        {
+            for (Type type = target.GetType(); ; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+                if (field != null)
+                {
+                    return (T)field.GetValue(target);
+                }
+            }
         }
 
         public static object Call(object target, string method, params object[] args)
@@ -114,7 +129,7 @@ namespace ClientProgrammingSoftwave.Tests
                     seen.Add(dialog);
                     if (dialog.GetType().Name == "MessageBoxForm")
                     {
-                        texts.Add((string)dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog));
+                        texts.Add(Field<string>(dialog, "msgbox_text"));
                     }
                     queue.Dequeue()(dialog);
                 };
@@ -195,7 +210,7 @@ namespace ClientProgrammingSoftwave.Tests
         public static bool Refused(Control control, char key)
         {
             KeyPressEventArgs e = new KeyPressEventArgs(key);
-            typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+            Call(control, "OnKeyPress", e);
             return e.Handled;
         }
 

@@ -439,7 +439,8 @@ namespace ClientProgrammingSoftwave
                 // passing the KeyPress filter, for example by pasting from the context menu.
                 if (Encoding.GetEncoding("GBK").GetByteCount(textBoxControl.Text) > 39)
                 {
-                    textBoxControl.Text = Convert.ToString(dataGridView2.CurrentCell.Value);
+                    textBoxControl.Text = Convert.ToString(dt_SMS.Rows[e.RowIndex][e.ColumnIndex]);
+                    dataGridView2.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = textBoxControl.Text;
                     MessageBox.Show("Input length out of range!", "Alert", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }

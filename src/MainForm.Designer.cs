@@ -226,7 +226,8 @@ namespace ClientProgrammingSoftwave
                     }
                     else
                     {
-                        this.textBoxControl.Text = Convert.ToString(this.dataGridView3.CurrentCell.Value);
+                        this.textBoxControl.Text = Convert.ToString(dt_AES256.Rows[e.RowIndex][e.ColumnIndex]);
+                        this.dataGridView3.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = this.textBoxControl.Text;
                         MessageBox.Show("Entering illegal characters!",
                                 "Alart", MessageBoxButtons.OK,
                                 MessageBoxIcon.Asterisk);
@@ -235,13 +236,15 @@ namespace ClientProgrammingSoftwave
                 }
                 if (textBoxControl.Text.Length == 0)
                 {
-                    this.textBoxControl.Text = Convert.ToString(this.dataGridView3.CurrentCell.Value);
+                    this.textBoxControl.Text = Convert.ToString(dt_AES256.Rows[e.RowIndex][e.ColumnIndex]);
+                    this.dataGridView3.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = this.textBoxControl.Text;
                     return;
                 }
                 //   Verify ID exists, abnormal or not.
-                if (isAESKeyExists(Convert.ToInt32(textBoxControl.Text)) && (textBoxControl.Text.CompareTo(Convert.ToString(this.dataGridView3.CurrentCell.Value)) != 0))
+                if (isAESKeyExists(Convert.ToInt32(textBoxControl.Text)) && (textBoxControl.Text.CompareTo(Convert.ToString(dt_AES256.Rows[e.RowIndex][e.ColumnIndex])) != 0))
                 {
-                    this.textBoxControl.Text = Convert.ToString(this.dataGridView3.CurrentCell.Value);
+                    this.textBoxControl.Text = Convert.ToString(dt_AES256.Rows[e.RowIndex][e.ColumnIndex]);
+                    this.dataGridView3.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = this.textBoxControl.Text;
                     MessageBox.Show("The key ID exists!",
                             "Alart", MessageBoxButtons.OK,
                             MessageBoxIcon.Asterisk);
@@ -250,29 +253,30 @@ namespace ClientProgrammingSoftwave
                 //   Verify ID range is 1 - 255.
                 if (Convert.ToInt32(textBoxControl.Text) > 255 || (Convert.ToInt32(textBoxControl.Text) < 1))
                 {
-                    this.textBoxControl.Text = Convert.ToString(this.dataGridView3.CurrentCell.Value);
+                    this.textBoxControl.Text = Convert.ToString(dt_AES256.Rows[e.RowIndex][e.ColumnIndex]);
+                    this.dataGridView3.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = this.textBoxControl.Text;
                     MessageBox.Show("ID range is 1-255",
                             "Alart", MessageBoxButtons.OK,
                             MessageBoxIcon.Asterisk);
                     return;
                 }
                 //   Update ID combobox and Extend Encrypt ID for channel.
-                if (textBoxControl.Text.CompareTo(Convert.ToString(this.dataGridView3.CurrentCell.Value)) != 0)
+                if (textBoxControl.Text.CompareTo(Convert.ToString(dt_AES256.Rows[e.RowIndex][e.ColumnIndex])) != 0)
                 {
                     for (int i = 1; i < comboBox_AES_Key.Items.Count; ++i)
                     {
-                        if (Convert.ToInt32(comboBox_AES_Key.Items[i]) == Convert.ToInt32(this.dataGridView3.CurrentCell.Value))
+                        if (Convert.ToInt32(comboBox_AES_Key.Items[i]) == Convert.ToInt32(dt_AES256.Rows[e.RowIndex][e.ColumnIndex]))
                         {
-                            comboBox_AES_Key.Items[i] = this.dataGridView3.CurrentCell.Value;
+                            comboBox_AES_Key.Items[i] = dt_AES256.Rows[e.RowIndex][e.ColumnIndex];
                         }
                     }
-                    comboBox_AES_Key.Items.Remove(this.dataGridView3.CurrentCell.Value);
+                    comboBox_AES_Key.Items.Remove(dt_AES256.Rows[e.RowIndex][e.ColumnIndex]);
                     comboBox_AES_Key.Items.Add(this.textBoxControl.Text);
                     for (int i = 0; i < listZoneName.Count; ++i)
                     {
                         for (int j = 0; j < listChannelName[i].Count; ++j)
                         {
-                            if (Convert.ToInt32(listChannelInfo[i].Rows[j]["ExtendEncryptId"]) == Convert.ToInt32(this.dataGridView3.CurrentCell.Value))
+                            if (Convert.ToInt32(listChannelInfo[i].Rows[j]["ExtendEncryptId"]) == Convert.ToInt32(dt_AES256.Rows[e.RowIndex][e.ColumnIndex]))
                             {
                                 listChannelInfo[i].Rows[j]["ExtendEncryptId"] = Convert.ToInt32(this.textBoxControl.Text);
                             }
@@ -287,6 +291,9 @@ namespace ClientProgrammingSoftwave
                 {
                     return;
                 }
+                // A refused key shows the stored key again where it was typed here (Visible);
+                // one read from the radio or a file stays behind the asterisks.
+                string stored = dt_AES256.Rows[e.RowIndex][2].Equals(true) ? Convert.ToString(dt_AES256.Rows[e.RowIndex][e.ColumnIndex]) : key;
                 for (int i = 0; i < textBoxControl.Text.Length; i++)
                 {
                     int ret = textBoxControl.Text[i];
@@ -300,7 +307,8 @@ namespace ClientProgrammingSoftwave
                     }
                     else
                     {
-                        this.textBoxControl.Text = Convert.ToString(this.dataGridView3.CurrentCell.Value);
+                        this.textBoxControl.Text = stored;
+                        this.dataGridView3.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = stored;
                         MessageBox.Show("Entering illegal characters!",
                                 "Alart", MessageBoxButtons.OK,
                                 MessageBoxIcon.Asterisk);
@@ -317,7 +325,8 @@ namespace ClientProgrammingSoftwave
                 key = "0000000000000000000000000000000000000000000000000000000000000000";
                 if (textBoxControl.Text.CompareTo(key) == 0)
                 {
-                    this.textBoxControl.Text = Convert.ToString(this.dataGridView3.CurrentCell.Value);
+                    this.textBoxControl.Text = stored;
+                    this.dataGridView3.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = stored;
                     MessageBox.Show("Encryption key is weak!",
                             "Alart", MessageBoxButtons.OK,
                             MessageBoxIcon.Asterisk);
@@ -368,9 +377,9 @@ namespace ClientProgrammingSoftwave
 
         private bool isAESKeyExists(int id)
         {
-            for (int j = 0; j < dataGridView3.Rows.Count; j++)
+            for (int j = 0; j < dt_AES256.Rows.Count; j++)
             {
-                if (id == Convert.ToInt32(this.dataGridView3.Rows[j].Cells[0].Value))
+                if (id == Convert.ToInt32(dt_AES256.Rows[j][0]))
                 {
                     return true;
                 }

@@ -110,6 +110,7 @@ namespace ClientProgrammingSoftwave.Tests
                 var texts = Ui.Dialogs(() => Ui.Edit("dataGridView2", 1, 0, c => c.Text = new string('x', 40)), Ui.Answer(DialogResult.OK));
                 Assert.Equal(new[] { "Input length out of range!" }, texts);
                 Assert.Equal("Second", MainForm.dt_SMS.Rows[1][0]);
+                Assert.Equal("Second", Grid("dataGridView2")[0, 1].Value);
             });
         }
 
@@ -127,20 +128,29 @@ namespace ClientProgrammingSoftwave.Tests
                 Ui.Get<CheckBox>("checkBox_ExtendEncryptEnable").Checked = true;
                 Ui.Leave("comboBox_AES_Key", c => ((ComboBox)c).SelectedIndex = 2);
                 Assert.Equal(2, MainForm.listChannelInfo[0].Rows[0]["ExtendEncryptId"]);
+                Ui.Edit("dataGridView3", 1, 0, c => c.Text = "9");
+                Assert.Equal(new[] { "None", "1", "9" }, Combo("comboBox_AES_Key"));
+                Assert.Equal(9, MainForm.listChannelInfo[0].Rows[0]["ExtendEncryptId"]);
+
+                var texts = Ui.Dialogs(() => Ui.Edit("dataGridView3", 1, 0, c => c.Text = "1"), Ui.Answer(DialogResult.OK));
+                Assert.Equal(new[] { "The key ID exists!" }, texts);
+                texts = Ui.Dialogs(() => Ui.Edit("dataGridView3", 1, 0, c => c.Text = "256"), Ui.Answer(DialogResult.OK));
+                Assert.Equal(new[] { "ID range is 1-255" }, texts);
+                Assert.Equal("9", MainForm.dt_AES256.Rows[1][0].ToString());
+                Assert.Equal("9", Grid("dataGridView3")[0, 1].Value.ToString());
+
                 Grid("dataGridView3").CurrentCell = Grid("dataGridView3")[0, 1];
                 Ui.Click("button_AES_Key_Delete");
                 Assert.Equal(0, MainForm.listChannelInfo[0].Rows[0]["ExtendEncryptId"]);
                 Assert.Equal(new[] { "None", "1" }, Combo("comboBox_AES_Key"));
 
                 Ui.Click("button_AES_Key_Add");
-                var texts = Ui.Dialogs(() => Ui.Edit("dataGridView3", 1, 0, c => c.Text = "256"), Ui.Answer(DialogResult.OK));
-                Assert.Equal(new[] { "ID range is 1-255" }, texts);
-                Assert.Equal("2", MainForm.dt_AES256.Rows[1][0].ToString());
                 Ui.Edit("dataGridView3", 1, 1, c => c.Text = "ABC");
                 Assert.Equal(new string('0', 61) + "ABC", MainForm.dt_AES256.Rows[1][1]);
                 var weak = Ui.Dialogs(() => Ui.Edit("dataGridView3", 1, 1, c => c.Text = "0"), Ui.Answer(DialogResult.OK));
                 Assert.Equal(new[] { "Encryption key is weak!" }, weak);
                 Assert.Equal(new string('0', 61) + "ABC", MainForm.dt_AES256.Rows[1][1]);
+                Assert.Equal(new string('0', 61) + "ABC", Grid("dataGridView3")[1, 1].Value);
             });
         }
 

@@ -162,6 +162,9 @@ namespace ClientProgrammingSoftwave.Tests
                 Assert.Equal(7, MainForm.dt_AES256.Rows[0][0]);
                 Assert.Equal(string.Concat(Enumerable.Range(1, 32).Select(i => i.ToString("X2"))), MainForm.dt_AES256.Rows[0][1]);
                 Assert.Equal(new string('*', 64), Ui.Get<DataGridView>("dataGridView3")[1, 0].Value);
+                // A refused key does not reveal a key read from the radio.
+                Assert.Equal(new[] { "Encryption key is weak!" }, Ui.Dialogs(() => Ui.Edit("dataGridView3", 0, 1, c => c.Text = "0"), Ui.Answer(DialogResult.OK)));
+                Assert.Equal(new string('*', 64), Ui.Get<DataGridView>("dataGridView3")[1, 0].Value);
                 Assert.Equal("North", Ui.Get<TreeView>("treeView1").Nodes[0].Nodes[2].Nodes[0].Text);
             });
         }

@@ -369,10 +369,10 @@ namespace ClientProgrammingSoftwave
             // down by one in both the grid and dt_SMS.
             dataGridView2.Rows.Insert(index, new DataGridViewRow());
             dataGridView2.Rows[index].Cells[0].Value = "Hello!";
-            dataGridView2.CurrentCell = dataGridView2[0, index];
             DataRow dr1 = dt_SMS.NewRow();
             dt_SMS.Rows.InsertAt(dr1, index);
             dt_SMS.Rows[index][0] = dataGridView2.Rows[index].Cells[0].Value;
+            dataGridView2.CurrentCell = dataGridView2[0, index];
         }
         //SMS Delete
         private void button_SMS_Delete_Click(object sender, EventArgs e)

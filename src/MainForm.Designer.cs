@@ -422,8 +422,6 @@ namespace ClientProgrammingSoftwave
             dataGridView3.Rows[rows].Cells[0].Value =  Convert.ToString(getAESKeyId());
             dataGridView3.Rows[rows].Cells[1].Value = "0000000000000000000000000000000000000000000000000000000000000001";
 
-            dataGridView3.CurrentCell = dataGridView3[0, rows];
-
             comboBox_AES_Key.Items.Add(dataGridView3.Rows[rows].Cells[0].Value);
             if (!checkBox_VoiceEncryptEnable.Checked)
             {
@@ -434,6 +432,8 @@ namespace ClientProgrammingSoftwave
             dt_AES256.Rows[rows][0] = dataGridView3.Rows[rows].Cells[0].Value;
             dt_AES256.Rows[rows][1] = dataGridView3.Rows[rows].Cells[1].Value;
             dt_AES256.Rows[rows][2] = true;
+
+            dataGridView3.CurrentCell = dataGridView3[0, rows];
         }
 
         private void button_AES_Key_Delete_Click(object sender, System.EventArgs e)

@@ -99,7 +99,9 @@ namespace ClientProgrammingSoftwave.Tests
                 Ui.New();
                 Ui.Click("button_SMS_Add");
                 Ui.Edit("dataGridView2", 1, 0, c => c.Text = "Second");
-                Grid("dataGridView2").CurrentCell = Grid("dataGridView2")[0, 1];
+                // Insert while the first message is being edited.
+                Grid("dataGridView2").CurrentCell = Grid("dataGridView2")[0, 0];
+                Grid("dataGridView2").BeginEdit(true);
                 Ui.Click("button_SMS_Insert");
                 Assert.Equal(new[] { "Hello!", "Hello!", "Second" }, MainForm.dt_SMS.Rows.Cast<System.Data.DataRow>().Select(r => r[0]));
                 Grid("dataGridView2").CurrentCell = Grid("dataGridView2")[0, 0];
@@ -151,6 +153,12 @@ namespace ClientProgrammingSoftwave.Tests
                 Assert.Equal(new[] { "Encryption key is weak!" }, weak);
                 Assert.Equal(new string('0', 61) + "ABC", MainForm.dt_AES256.Rows[1][1]);
                 Assert.Equal(new string('0', 61) + "ABC", Grid("dataGridView3")[1, 1].Value);
+
+                Grid("dataGridView3").CurrentCell = Grid("dataGridView3")[1, 0];
+                Grid("dataGridView3").BeginEdit(true);
+                Ui.Click("button_AES_Key_Insert");
+                Assert.Equal(new[] { "3:" + new string('0', 63) + "1", "1:" + new string('0', 63) + "1", "2:" + new string('0', 61) + "ABC" },
+                    MainForm.dt_AES256.Rows.Cast<System.Data.DataRow>().Select(r => r[0] + ":" + r[1]));
             });
         }
 

@@ -14,21 +14,6 @@ namespace ClientProgrammingSoftwave
             InitializeComponent();
         }
 
-        private void textBox_Password_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            if ((e.KeyChar >= 'a' && e.KeyChar <= 'z')
-                || (e.KeyChar >= 'A' && e.KeyChar <= 'Z')
-                || (e.KeyChar >= '0' && e.KeyChar <= '9')
-                || e.KeyChar == '\b')
-            {
-                e.Handled = false;
-            }
-            else
-            {
-                e.Handled = true;
-            }
-        }
-
         /// <summary>
         /// Stores the password where sendDataHandle reads it for the next request.
         /// </summary>
@@ -68,7 +53,7 @@ namespace ClientProgrammingSoftwave
             this.textBox_Password.PasswordChar = '*';
             this.textBox_Password.Size = new System.Drawing.Size(170, 21);
             this.textBox_Password.TabIndex = 0;
-            this.textBox_Password.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_Password_KeyPress);
+            this.textBox_Password.KeyPress += new System.Windows.Forms.KeyPressEventHandler(MainForm.textBox_ProgramPassword_KeyPress);
             // 
             // button_OK
             // 

@@ -110,7 +110,7 @@ namespace ClientProgrammingSoftwave
             this.button_DisplayPassword.Enabled = this.checkBox_ChangePasswordEn.Checked;
         }
 
-        private void textBox_ProgramPassword_KeyPress(object sender, KeyPressEventArgs e)
+        internal static void textBox_ProgramPassword_KeyPress(object sender, KeyPressEventArgs e)
         {
             if ((e.KeyChar >= 'a' && e.KeyChar <= 'z')
                 || (e.KeyChar >= 'A' && e.KeyChar <= 'Z')
@@ -1119,7 +1119,7 @@ namespace ClientProgrammingSoftwave
             this.textBox_ProgramPassword.Name = "textBox_ProgramPassword";
             this.textBox_ProgramPassword.Size = new System.Drawing.Size(200, 21);
             this.textBox_ProgramPassword.TabIndex = 1;
-            this.textBox_ProgramPassword.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_ProgramPassword_KeyPress);
+            this.textBox_ProgramPassword.KeyPress += new System.Windows.Forms.KeyPressEventHandler(textBox_ProgramPassword_KeyPress);
             this.textBox_ProgramPassword.Leave += new System.EventHandler(this.textBox_ProgramPassword_Leave);
             // 
             // checkBox_ChangePasswordEn

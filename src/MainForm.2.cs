@@ -491,7 +491,7 @@ namespace ClientProgrammingSoftwave
             }
             comboBox_Tx_CTCSS.Text = Convert.ToString(listChannelInfo[zone].Rows[channel]["Tx_CTCSS"]);
             comboBox_Tx_DCS.Text = Convert.ToString(listChannelInfo[zone].Rows[channel]["Tx_DCS"]);
-            if (Convert.ToInt32(listChannelInfo[currentZone].Rows[currentChannel]["WorkMode"]) != 1)
+            if (Convert.ToInt32(listChannelInfo[zone].Rows[channel]["WorkMode"]) != 1)
             {
                 switch (comboBox_TxSubType.SelectedIndex)
                 {

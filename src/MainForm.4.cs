@@ -396,6 +396,7 @@ namespace ClientProgrammingSoftwave
             {
                 this.textBoxControl = new TextBox();
                 this.textBoxControl = (TextBox)e.Control;
+                e.Control.KeyPress -= new KeyPressEventHandler(dataGridView2_CellKeyPress);
                 e.Control.KeyPress += new KeyPressEventHandler(dataGridView2_CellKeyPress);
             }
             // The flag is set for every editor, so the leave handler commits only cells that were

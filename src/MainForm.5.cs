@@ -459,16 +459,17 @@ namespace ClientProgrammingSoftwave
             {
                 // Mode 1 is the reverse: colour code and encryption controls come on, bandwidth
                 // and tone controls go off. The encryption detail controls follow their check
-                // boxes.
+                // boxes. An encryption box stays off while the other one is checked, and the
+                // extended one also while no AES key is listed.
                 comboBox_TxLimit.Items[2] = "CC Match";
                 comboBox_Rx_CC.Enabled = true;
                 comboBox_Tx_CC.Enabled = true;
                 comboBox_TxLinkman.Enabled = true;
                 comboBox_RxGroupList.Enabled = true;
                 comboBox_SlotSelect.Enabled = true;
-                checkBox_VoiceEncryptEnable.Enabled = true;
+                checkBox_VoiceEncryptEnable.Enabled = !checkBox_ExtendEncryptEnable.Checked;
                 numericUpDown_VoiceEncrypt.Enabled = checkBox_VoiceEncryptEnable.Checked;
-                checkBox_ExtendEncryptEnable.Enabled = true;
+                checkBox_ExtendEncryptEnable.Enabled = !checkBox_VoiceEncryptEnable.Checked && comboBox_AES_Key.Items.Count > 0;
                 comboBox_AES_Key.Enabled = checkBox_ExtendEncryptEnable.Checked;
                 checkBox_TDMA.Enabled = true;
                 checkBox_ID_NO_MatchCall.Enabled = true;
@@ -484,16 +485,17 @@ namespace ClientProgrammingSoftwave
             }
             else
             {
-                // Any other mode enables both sets of controls.
+                // Any other mode enables both sets of controls, under the same rule for the
+                // encryption boxes.
                 comboBox_TxLimit.Items[2] = "CC/Subaudio Match";
                 comboBox_Rx_CC.Enabled = true;
                 comboBox_Tx_CC.Enabled = true;
                 comboBox_TxLinkman.Enabled = true;
                 comboBox_RxGroupList.Enabled = true;
                 comboBox_SlotSelect.Enabled = true;
-                checkBox_VoiceEncryptEnable.Enabled = true;
+                checkBox_VoiceEncryptEnable.Enabled = !checkBox_ExtendEncryptEnable.Checked;
                 numericUpDown_VoiceEncrypt.Enabled = checkBox_VoiceEncryptEnable.Checked;
-                checkBox_ExtendEncryptEnable.Enabled = true;
+                checkBox_ExtendEncryptEnable.Enabled = !checkBox_VoiceEncryptEnable.Checked && comboBox_AES_Key.Items.Count > 0;
                 comboBox_AES_Key.Enabled = checkBox_ExtendEncryptEnable.Checked;
                 checkBox_TDMA.Enabled = true;
                 checkBox_ID_NO_MatchCall.Enabled = true;

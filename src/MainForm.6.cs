@@ -12,12 +12,12 @@ namespace ClientProgrammingSoftwave
         /// <summary>
         /// Accepts only tones from 63 to 254.1; anything outside restores the value stored for the
         /// current channel. Valid input is saved as text with one decimal, so "100" is stored as
-        /// "100.0".
+        /// "100.0". Text that is not a number is restored the same way.
         /// </summary>
         private void comboBox_Tx_CTCSS_Leave(object sender, EventArgs e)
         {
-            Double sTemp = Convert.ToDouble(comboBox_Tx_CTCSS.Text);
-            if (sTemp < 63 || sTemp > 254.1)
+            Double sTemp;
+            if (!Double.TryParse(comboBox_Tx_CTCSS.Text, out sTemp) || sTemp < 63 || sTemp > 254.1)
             {
                 comboBox_Tx_CTCSS.Text = Convert.ToString(listChannelInfo[currentZone].Rows[currentChannel]["Tx_CTCSS"]);
                 return;

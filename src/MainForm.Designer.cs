@@ -200,6 +200,7 @@ namespace ClientProgrammingSoftwave
                     (dataGridView3.Columns[this.dataGridView3.CurrentCell.ColumnIndex] as DataGridViewTextBoxColumn).MaxInputLength = ZONE_SIZE_MAX;
                 }
                 textBoxControl = (TextBox)e.Control;
+                e.Control.KeyPress -= new KeyPressEventHandler(this.dataGridView3_CellKeyPress);
                 e.Control.KeyPress += new KeyPressEventHandler(this.dataGridView3_CellKeyPress);
             }
             cellEditingFlag = true;

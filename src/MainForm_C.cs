@@ -12,8 +12,9 @@ namespace ClientProgrammingSoftwave
     {
         /// <summary>
         /// Loads a configuration file by reading every line first and then consuming the lines in a
-        /// fixed order, which must match the order SaveFile writes them in. Only IOException is
-        /// caught, so format and index errors in a malformed file propagate to the caller.
+        /// fixed order, which must match the order SaveFile writes them in. A malformed file is
+        /// refused with "Error Opening File!"; if it fails after the lists were begun, they are
+        /// reset to the defaults of the file's model, as New does.
         /// </summary>
         private void OpenFile()
         {
@@ -21,6 +22,7 @@ namespace ClientProgrammingSoftwave
             openFileDialog1.FileName = "";
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
+                bool loading = false;
                 try
                 {
                     string fileStr = openFileDialog1.FileName;
@@ -74,26 +76,12 @@ namespace ClientProgrammingSoftwave
                             }
                         }
                     }
-                    dtDeviceInfo.Rows[0]["DeviceType"] = deviceInfo[0];
                     // Only the upper bound is checked: the index may not exceed the last
                     // FREQ_RANGE position.
                     if (Convert.ToInt32(deviceInfo[1]) > FREQ_RANGE.Length - 1)
                     {
                         MessageBox.Show("Error Opening File!", "Alert", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
-                    }
-                    dtDeviceInfo.Rows[0]["FreqRangeIndex"] = deviceInfo[1];
-                    // The password and its enable flag are taken only when the line has exactly
-                    // four fields; any other count resets them to empty and false.
-                    if (deviceInfo.Length == 4 )
-                    {
-                        dtDeviceInfo.Rows[0]["ChangePassword"] = deviceInfo[2];
-                        dtDeviceInfo.Rows[0]["ChangePasswordEn"] = deviceInfo[3];
-                    }
-                    else
-                    {
-                        dtDeviceInfo.Rows[0]["ChangePassword"] = "";
-                        dtDeviceInfo.Rows[0]["ChangePasswordEn"] = false;
                     }
 
                     // Line 2 holds the counts: [0] zone count, [1..ZONE_SIZE_MAX] channel count
@@ -107,46 +95,61 @@ namespace ClientProgrammingSoftwave
                         MessageBox.Show("Error Opening File!", "Alert", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
-                    if (Convert.ToInt32(baseConfig[0]) < 1 && Convert.ToInt32(baseConfig[0]) > ZONE_SIZE)
+                    if (Convert.ToInt32(baseConfig[0]) < 1 || Convert.ToInt32(baseConfig[0]) > ZONE_SIZE_MAX)
                     {
                         MessageBox.Show("Error Opening File!", "Alert", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
                     for (int p = 0; p < ZONE_SIZE_MAX; p++)
                     {
-                        if (p < Convert.ToInt32(baseConfig[0]) && Convert.ToInt32(baseConfig[1 + p]) < 1 && Convert.ToInt32(baseConfig[1 + p]) > 16)
+                        if (p < Convert.ToInt32(baseConfig[0]) && (Convert.ToInt32(baseConfig[1 + p]) < 1 || Convert.ToInt32(baseConfig[1 + p]) > 16))
                         {
                             MessageBox.Show("Error Opening File!", "Alert", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             return;
                         }
                     }
-                    if (Convert.ToInt32(baseConfig[65]) < 1 && Convert.ToInt32(baseConfig[65]) > LINKMAN_SIZE)
+                    if (Convert.ToInt32(baseConfig[65]) < 1 || Convert.ToInt32(baseConfig[65]) > LINKMAN_SIZE)
                     {
                         MessageBox.Show("Error Opening File!", "Alert", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
-                    if (Convert.ToInt32(baseConfig[66]) < 1 && Convert.ToInt32(baseConfig[66]) > RX_GROUP_LIST_SIZE)
+                    if (Convert.ToInt32(baseConfig[66]) < 1 || Convert.ToInt32(baseConfig[66]) > RX_GROUP_LIST_SIZE)
                     {
                         MessageBox.Show("Error Opening File!", "Alert", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
-                    if (Convert.ToInt32(baseConfig[67]) < 1 && Convert.ToInt32(baseConfig[67]) > SMS_SIZE)
+                    if (Convert.ToInt32(baseConfig[67]) < 1 || Convert.ToInt32(baseConfig[67]) > SMS_SIZE)
                     {
                         MessageBox.Show("Error Opening File!", "Alert", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
-                    if (Convert.ToInt32(baseConfig[68]) < 1 && Convert.ToInt32(baseConfig[68]) > 8)
+                    if (Convert.ToInt32(baseConfig[68]) < 1 || Convert.ToInt32(baseConfig[68]) > 8)
                     {
                         MessageBox.Show("Error Opening File!", "Alert", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
-                    if (Convert.ToInt32(baseConfig[69]) < 1 && Convert.ToInt32(baseConfig[69]) > SECRET_KEY_SIZE)
+                    if (Convert.ToInt32(baseConfig[69]) < 1 || Convert.ToInt32(baseConfig[69]) > SECRET_KEY_SIZE)
                     {
                         MessageBox.Show("Error Opening File!", "Alert", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
-                    // Reached only after every count check above has passed; the device type and
-                    // frequency index rows were already overwritten before those checks.
+                    // Reached only after every count check above has passed, so a refused file
+                    // leaves the device info as it was.
+                    loading = true;
+                    dtDeviceInfo.Rows[0]["DeviceType"] = deviceInfo[0];
+                    dtDeviceInfo.Rows[0]["FreqRangeIndex"] = deviceInfo[1];
+                    // The password and its enable flag are taken only when the line has exactly
+                    // four fields; any other count resets them to empty and false.
+                    if (deviceInfo.Length == 4 )
+                    {
+                        dtDeviceInfo.Rows[0]["ChangePassword"] = deviceInfo[2];
+                        dtDeviceInfo.Rows[0]["ChangePasswordEn"] = deviceInfo[3];
+                    }
+                    else
+                    {
+                        dtDeviceInfo.Rows[0]["ChangePassword"] = "";
+                        dtDeviceInfo.Rows[0]["ChangePasswordEn"] = false;
+                    }
                     deviceInfoChange(Convert.ToString(dtDeviceInfo.Rows[0]["DeviceType"]),
                                       Convert.ToInt32(dtDeviceInfo.Rows[0]["FreqRangeIndex"]));
 
@@ -328,6 +331,17 @@ namespace ClientProgrammingSoftwave
                 catch (IOException e)
                 {
                     MessageBox.Show(e.ToString(), "Alert", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show("Error Opening File!", "Alert", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    if (loading)
+                    {
+                        deviceInfoChange(Convert.ToString(dtDeviceInfo.Rows[0]["DeviceType"]), Convert.ToInt32(dtDeviceInfo.Rows[0]["FreqRangeIndex"]));
+                        defalutInit();
+                        display(0);
+                        treeView1.ExpandAll();
+                    }
                 }
             }
         }
@@ -585,7 +599,9 @@ namespace ClientProgrammingSoftwave
 
         private void AboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new AboutForm().ShowDialog();
+            AboutForm aboutForm = new AboutForm();
+            aboutForm.ShowDialog();
+            aboutForm.Dispose();
         }
 
         private void treeView1_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
@@ -780,6 +796,7 @@ namespace ClientProgrammingSoftwave
             {
                 textBoxControl = new TextBox();
                 textBoxControl = (TextBox)e.Control;
+                e.Control.KeyPress -= new KeyPressEventHandler(dataGridView1_CellKeyPress);
                 e.Control.KeyPress += new KeyPressEventHandler(dataGridView1_CellKeyPress);
             }
             if (e.Control.GetType().BaseType.Name == "ComboBox")

@@ -80,7 +80,7 @@ namespace ClientProgrammingSoftwave.Tests
         }
 
         [Fact]
-        public void FileOfAnUnknownModelIsRefused()
+        public void FileOfAnUnknownModelOrCutShortIsRefused()
         {
             string path = Path.Combine(Path.GetTempPath(), "cps-" + Guid.NewGuid().ToString("N") + ".dat");
             File.WriteAllText(path, "R999;3\n");
@@ -94,6 +94,21 @@ namespace ClientProgrammingSoftwave.Tests
                         Choose("openFileDialog1", path), Ui.Answer(DialogResult.OK));
                     Assert.Equal(new[] { "Error Opening File!" }, texts);
                     Assert.Equal(loaded, Snapshot());
+
+                    // Cut short after the first zone's channel names: the second zone's are missing.
+                    Ui.New();
+                    Ui.Click("button_ZoneAdd");
+                    string fresh = Snapshot();
+                    File.Delete(path);
+                    Ui.Dialogs(() => Ui.Get<ToolStripMenuItem>("SaveToolStripMenuItem").PerformClick(), Choose("saveFileDialog1", path));
+                    File.WriteAllLines(path, File.ReadAllLines(path).Take(5));
+                    Ui.New(2);
+                    texts = Ui.Dialogs(() => Ui.Get<ToolStripMenuItem>("OpenToolStripMenuItem").PerformClick(),
+                        Choose("openFileDialog1", path), Ui.Answer(DialogResult.OK));
+                    Assert.Equal(new[] { "Error Opening File!" }, texts);
+                    Assert.Equal("R330", Ui.Get<TreeView>("treeView1").Nodes[0].Text);
+                    Ui.Click("button_ZoneAdd");
+                    Assert.Equal(fresh, Snapshot());
                 });
             }
             finally

@@ -122,6 +122,10 @@ namespace ClientProgrammingSoftwave.Tests
                 Assert.False(Ui.Get<CheckBox>("checkBox_ExtendEncryptEnable").Enabled);
                 Assert.True(Ui.Get<ComboBox>("comboBox_RxSubType").Enabled);
                 Assert.Equal(0, MainForm.listChannelInfo[0].Rows[0]["WorkMode"]);
+
+                Ui.Get<ComboBox>("comboBox_TxSubType").SelectedIndex = 1;
+                Ui.Type("comboBox_Tx_CTCSS", "");
+                Assert.Equal("63.0", Ui.Get<ComboBox>("comboBox_Tx_CTCSS").Text);
             });
         }
 

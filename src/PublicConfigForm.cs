@@ -1099,8 +1099,8 @@ namespace ClientProgrammingSoftwave
             if (listByte[updateIndex][tempIndex] > (25 + 1)) return false;
             textBox_APN_LoginPWD.Text = byteArrayToString(listByte[updateIndex], tempIndex + 1, listByte[updateIndex][tempIndex]);
             tempIndex += (25 + 1);
-            // Time zone index 0 to 24. The combo box lists 24 entries (indices 0 to 23).
-            if (listByte[updateIndex][tempIndex + 1] > (23 + 1)) return false;
+            // Time zone index 0 to 23, one for each of the combo box's 24 entries.
+            if (listByte[updateIndex][tempIndex + 1] > 23) return false;
             comboBox_TimeZone.SelectedIndex = listByte[updateIndex][tempIndex + 1];
             tempIndex += 2;
             MainForm.Public_LoginID = textBox_LoginID.Text;

@@ -221,24 +221,25 @@ namespace ClientProgrammingSoftwave.Tests
         }
 
         [Fact]
-        public void NetworkConfigReadFillsItsFieldsAndRefusesAnOverlongField()
+        public void NetworkConfigReadFillsItsFieldsAndRefusesAnOverlongFieldOrTimeZone()
         {
             Ui.Run(() =>
             {
                 Ui.New();
-                Func<int, byte[]> config = loginLength => Join(loginLength, Text("user7", 25), 4, Text("pass", 25), 1, 12, 0, Text("", 39),
-                    5, Text("cmnet", 40), 2, Text("ab", 25), 2, Text("cd", 25), 0, 9);
-                foreach (int loginLength in new[] { 5, 27 })
+                Func<int, int, byte[]> config = (loginLength, timeZone) => Join(loginLength, Text("user7", 25), 4, Text("pass", 25), 1, 12, 0, Text("", 39),
+                    5, Text("cmnet", 40), 2, Text("ab", 25), 2, Text("cd", 25), 0, timeZone);
+                // A login ID of 27 bytes, or time zone 24, is refused.
+                foreach (int[] c in new[] { new[] { 5, 9 }, new[] { 27, 9 }, new[] { 5, 24 } })
                 {
                     PublicConfigForm form = new PublicConfigForm();
                     Ui.Dialogs(() => form.Show());
                     List<string> texts = new List<string>();
-                    foreach (var reply in new[] { Tuple.Create("01/0/0", DeviceInfo("R330", 3, 0)), Tuple.Create("D0/0/0", config(loginLength)), Tuple.Create("A0/0/0", new byte[0]) })
+                    foreach (var reply in new[] { Tuple.Create("01/0/0", DeviceInfo("R330", 3, 0)), Tuple.Create("D0/0/0", config(c[0], c[1])), Tuple.Create("A0/0/0", new byte[0]) })
                     {
                         byte[] frame = Frame(form, reply.Item1, reply.Item2);
                         texts.AddRange(Ui.Dialogs(() => Ui.Call(form, "recieveDataHandle", frame, frame.Length), Enumerable.Repeat(Ui.Answer(DialogResult.OK), 2).ToArray()));
                     }
-                    if (loginLength == 5)
+                    if (c[0] == 5 && c[1] == 9)
                     {
                         Assert.Equal("Read Datas Successfully!", texts.Last());
                         Assert.Equal(new object[] { "user7", "pass", 12, "cmnet", "ab", "cd", 9 }, new object[] { MainForm.Public_LoginID, MainForm.Public_LoginPassword,
@@ -249,6 +250,7 @@ namespace ClientProgrammingSoftwave.Tests
                     {
                         Assert.Equal("Read Datas Error!", texts.Last());
                         Assert.Equal("user7", MainForm.Public_LoginID);
+                        Assert.Equal(9, MainForm.Public_TimeZoneIndex);
                     }
                     form.Close();
                 }

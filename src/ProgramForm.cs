@@ -741,8 +741,8 @@ namespace ClientProgrammingSoftwave
                     return;
 
                 // Final reply of a read. Everything collected in listByte is decoded into MainForm
-                // before the list is cleared. The dialog result is OK even when decoding rejects
-                // the data.
+                // before the list is cleared. When decoding rejects the data, the error is shown
+                // and the dialog result is Cancel.
                 case 0xA0:
                     programFlag = false;
                     SerialPortCloseHandle();
@@ -757,7 +757,8 @@ namespace ClientProgrammingSoftwave
                     else
                     {
                         listByte.Clear();
-                        DialogResult = DialogResult.OK;
+                        MessageBox.Show("Read Datas Error!", "Alert", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        DialogResult = DialogResult.Cancel;
                         this.Close();
                     }
                     return;
@@ -768,8 +769,9 @@ namespace ClientProgrammingSoftwave
             txDataDelayTimeCnt = TX_DATA_DELAY_TIME_CNT_SIZE;
             txDataRepeatCnt = TX_DATA_REPEAT_CNT_SIZE;
             sendDataHandle(cmdBlock, cmdPage, cmdPart);
-            // Block 0x00 is only requested at the start of a transfer, so the bar is reset there.
-            if (cmdBlock == 0x00)
+            // Block 0x00 is only requested at the start of a transfer, so the bar is reset when
+            // its reply arrives.
+            if (buf[2] == 0x00)
             {
                 progressBar1.Value = 0;
             }
@@ -951,13 +953,13 @@ namespace ClientProgrammingSoftwave
                                 Double RxFreq = Convert.ToDouble(MainForm.listChannelInfo[page].Rows[i]["RxFreq"]);
                                 // MHz to Hz, sent as 4 bytes little-endian. For example, 145.5
                                 // becomes 145500000.
-                                Int32 num = (int)(RxFreq * 1000000);
+                                Int32 num = (int)Math.Round(RxFreq * 1000000);
                                 buf[index++] = (byte)(num);
                                 buf[index++] = (byte)(num >> 8);
                                 buf[index++] = (byte)(num >> 16);
                                 buf[index++] = (byte)(num >> 24);
                                 Double TxFreq = Convert.ToDouble(MainForm.listChannelInfo[page].Rows[i]["TxFreq"]);
-                                num = (int)(TxFreq * 1000000);
+                                num = (int)Math.Round(TxFreq * 1000000);
                                 buf[index++] = (byte)(num);
                                 buf[index++] = (byte)(num >> 8);
                                 buf[index++] = (byte)(num >> 16);

@@ -170,7 +170,7 @@ namespace ClientProgrammingSoftwave.Tests
         }
 
         [Fact]
-        public void ReadIgnoresABadCrcAndStopsOnAnotherModel()
+        public void ReadIgnoresABadCrcAndStopsOnAnotherModelOrAZoneCountOfZero()
         {
             Ui.Run(() =>
             {
@@ -187,6 +187,10 @@ namespace ClientProgrammingSoftwave.Tests
                 Assert.Equal("Model or Frequency Range is mismatching!", texts.Last());
                 Assert.Equal(new[] { "00/0/0", "01/0/0" }, requests);
                 Assert.Equal("R330", MainForm.dtDeviceInfo.Rows[0]["DeviceType"]);
+
+                texts = Session("ReadToolStripMenuItem", (r, n) => r == "01/0/0" ? DeviceInfo("R330", 3, 0) : r == "82/0/0" ? Join(0, new byte[64], 1, 1, 1, 1, 1) : new byte[0], requests);
+                Assert.Equal("Read Datas Error!", texts.Last());
+                Assert.Equal("A0/0/0", requests.Last());
             });
         }
 

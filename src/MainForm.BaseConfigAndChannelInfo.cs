@@ -270,10 +270,7 @@ namespace ClientProgrammingSoftwave
             value[7] = new DataColumn("TxLinkman", typeof(int));
             value[8] = new DataColumn("RxGroupList", typeof(int));
             value[9] = new DataColumn("VoiceEncryptEnable", typeof(bool));
-            // Columns are added in array order, so this constant must equal 10 for VoiceEncrypt to
-            // sit between VoiceEncryptEnable and SlotSelect and for every one of the 27 slots to
-            // be filled.
-            value[RX_GROUP_LIST_MEMBER_SIZE] = new DataColumn("VoiceEncrypt", typeof(int));
+            value[10] = new DataColumn("VoiceEncrypt", typeof(int));
             value[11] = new DataColumn("SlotSelect", typeof(int));
             value[12] = new DataColumn("TDMA", typeof(bool));
             value[13] = new DataColumn("RxSubType", typeof(int));
@@ -283,9 +280,7 @@ namespace ClientProgrammingSoftwave
             value[17] = new DataColumn("Tx_CTCSS", typeof(string));
             value[18] = new DataColumn("Tx_DCS", typeof(string));
             value[19] = new DataColumn("BandWidth", typeof(int));
-            // This constant must equal 20 for the same reason: Compand has to land between
-            // BandWidth and Emphasize.
-            value[SMS_SIZE] = new DataColumn("Compand", typeof(bool));
+            value[20] = new DataColumn("Compand", typeof(bool));
             value[21] = new DataColumn("Emphasize", typeof(bool));
             value[22] = new DataColumn("OnlyRx", typeof(bool));
             value[23] = new DataColumn("ID_NO_MatchCall", typeof(bool));

@@ -35,7 +35,7 @@ namespace ClientProgrammingSoftwave
                             // character, so 16 bytes allows, for example, 16 Latin letters or 8
                             // Chinese characters. The loop body always returns, so it acts as a
                             // single check.
-                            while (Encoding.GetEncoding("GBK").GetByteCount(textBoxControl.Text) > 16)
+                            while (Encoding.GetEncoding("GBK").GetByteCount(textBoxControl.Text) > INPUT_MAX_LENGTH_SIZE)
                             {
                                 textBoxControl.Text = Convert.ToString(dataGridView1.CurrentCell.Value);
                                 MessageBox.Show("Input length out of range!", "Alert", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -199,7 +199,7 @@ namespace ClientProgrammingSoftwave
                     case 0:
                         {
                             if (textBoxControl == null) { return; }
-                            while (Encoding.GetEncoding("GBK").GetByteCount(textBoxControl.Text) > 16)
+                            while (Encoding.GetEncoding("GBK").GetByteCount(textBoxControl.Text) > INPUT_MAX_LENGTH_SIZE)
                             {
                                 textBoxControl.Text = Convert.ToString(dataGridView1.CurrentCell.Value);
                                 MessageBox.Show("Input length out of range!", "Alert", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

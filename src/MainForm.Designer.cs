@@ -170,7 +170,7 @@ namespace ClientProgrammingSoftwave
                 case 1:
                     if ((aChar >= 97) && (aChar <= 102))
                     {
-                        aChar -= RX_GROUP_LIST_SIZE;
+                        aChar -= 32;
                         e.KeyChar = (char)aChar;
                     }
                     if (((aChar >= 48) && (aChar <= 57)) || ((aChar >= 65) && (aChar <= 70)) || (aChar == 8))
@@ -197,7 +197,7 @@ namespace ClientProgrammingSoftwave
                 }
                 else
                 {
-                    (dataGridView3.Columns[this.dataGridView3.CurrentCell.ColumnIndex] as DataGridViewTextBoxColumn).MaxInputLength = ZONE_SIZE_MAX;
+                    (dataGridView3.Columns[this.dataGridView3.CurrentCell.ColumnIndex] as DataGridViewTextBoxColumn).MaxInputLength = 64;
                 }
                 textBoxControl = (TextBox)e.Control;
                 e.Control.KeyPress -= new KeyPressEventHandler(this.dataGridView3_CellKeyPress);
@@ -300,7 +300,7 @@ namespace ClientProgrammingSoftwave
                     int ret = textBoxControl.Text[i];
                     if ((ret >= 97) && (ret <= 102))
                     {
-                        ret -= RX_GROUP_LIST_SIZE;
+                        ret -= 32;
                     }
                     if (((ret >= 48) && (ret <= 57)) || ((ret >= 65) && (ret <= 70)))
                     {
@@ -317,9 +317,9 @@ namespace ClientProgrammingSoftwave
                     }
                 }
                 key = "0000000000000000000000000000000000000000000000000000000000000000";
-                if (textBoxControl.Text.Length < ZONE_SIZE_MAX)
+                if (textBoxControl.Text.Length < 64)
                 {
-                    key = key.Substring(0, ZONE_SIZE_MAX - textBoxControl.Text.Length);
+                    key = key.Substring(0, 64 - textBoxControl.Text.Length);
                     key += textBoxControl.Text;
                     textBoxControl.Text = key;
                 }

@@ -102,7 +102,7 @@ namespace ClientProgrammingSoftwave
                     }
                     for (int p = 0; p < ZONE_SIZE_MAX; p++)
                     {
-                        if (p < Convert.ToInt32(baseConfig[0]) && (Convert.ToInt32(baseConfig[1 + p]) < 1 || Convert.ToInt32(baseConfig[1 + p]) > 16))
+                        if (p < Convert.ToInt32(baseConfig[0]) && (Convert.ToInt32(baseConfig[1 + p]) < 1 || Convert.ToInt32(baseConfig[1 + p]) > CHANNEL_SIZE))
                         {
                             MessageBox.Show("Error Opening File!", "Alert", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             return;
@@ -123,7 +123,7 @@ namespace ClientProgrammingSoftwave
                         MessageBox.Show("Error Opening File!", "Alert", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
-                    if (Convert.ToInt32(baseConfig[68]) < 1 || Convert.ToInt32(baseConfig[68]) > 8)
+                    if (Convert.ToInt32(baseConfig[68]) < 1 || Convert.ToInt32(baseConfig[68]) > SCAN_LIST_SIZE)
                     {
                         MessageBox.Show("Error Opening File!", "Alert", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
@@ -824,7 +824,7 @@ namespace ClientProgrammingSoftwave
                             e.Handled = true;
                         }
                     }
-                    else if(Encoding.GetEncoding("GBK").GetByteCount(textBoxControl.Text) >= 16)
+                    else if(Encoding.GetEncoding("GBK").GetByteCount(textBoxControl.Text) >= INPUT_MAX_LENGTH_SIZE)
                     {
                         if(e.KeyChar != 8)
                         {

@@ -255,7 +255,7 @@ namespace ClientProgrammingSoftwave
                     return;
                 }
             }
-            else if (Encoding.GetEncoding("GBK").GetByteCount(textBox_RxGroupListName.Text) >= 16 && e.KeyChar != 8)
+            else if (Encoding.GetEncoding("GBK").GetByteCount(textBox_RxGroupListName.Text) >= INPUT_MAX_LENGTH_SIZE && e.KeyChar != 8)
             {
                 if (Encoding.GetEncoding("GBK").GetByteCount(e.KeyChar.ToString()) == 2 && Encoding.GetEncoding("GBK").GetByteCount(textBox_RxGroupListName.SelectedText) < 2)
                 {
@@ -282,7 +282,7 @@ namespace ClientProgrammingSoftwave
             // duplicate message.
             if (focusText != textBox_RxGroupListName.Text)  // 是否改变过
             {
-                if (Encoding.GetEncoding("GBK").GetByteCount(textBox_RxGroupListName.Text) > 16)
+                if (Encoding.GetEncoding("GBK").GetByteCount(textBox_RxGroupListName.Text) > INPUT_MAX_LENGTH_SIZE)
                 {
                     textBox_RxGroupListName.Text = listRxGroupListName[currentRxGroupList];
                     MessageBox.Show("Input length out of range!", "Alert", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -472,12 +472,12 @@ namespace ClientProgrammingSoftwave
                 {
                     if (tn2.Text == "Scan Info")
                     {
-                        if (listScanListName.Count >= 8)
+                        if (listScanListName.Count >= SCAN_LIST_SIZE)
                             return;
                         string strTemp = "";
                         // Picks the lowest free "ScanList n" from 1 to 8. Since fewer than 8 lists
                         // exist, one is always free.
-                        for (int i = 1; i <= 8; i++)
+                        for (int i = 1; i <= SCAN_LIST_SIZE; i++)
                         {
                             strTemp = "ScanList " + i.ToString();
                             if (!stringCompare(listScanListName, strTemp))
@@ -614,7 +614,7 @@ namespace ClientProgrammingSoftwave
                     return;
                 }
             }
-            else if (Encoding.GetEncoding("GBK").GetByteCount(textBox_ScanListName.Text) >= 16 && e.KeyChar != 8)
+            else if (Encoding.GetEncoding("GBK").GetByteCount(textBox_ScanListName.Text) >= INPUT_MAX_LENGTH_SIZE && e.KeyChar != 8)
             {
                 if (Encoding.GetEncoding("GBK").GetByteCount(e.KeyChar.ToString()) == 2 && Encoding.GetEncoding("GBK").GetByteCount(textBox_ScanListName.SelectedText) < 2)
                 {
@@ -637,7 +637,7 @@ namespace ClientProgrammingSoftwave
             if (focusText != textBox_ScanListName.Text)  // 是否改变过
             {
                 // The byte limit is rechecked for text that did not come through key presses.
-                if (Encoding.GetEncoding("GBK").GetByteCount(textBox_ScanListName.Text) > 16)
+                if (Encoding.GetEncoding("GBK").GetByteCount(textBox_ScanListName.Text) > INPUT_MAX_LENGTH_SIZE)
                 {
                     textBox_ScanListName.Text = listScanListName[currentScanList];
                     MessageBox.Show("Input length out of range!", "Alert", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -750,7 +750,7 @@ namespace ClientProgrammingSoftwave
         private void button_ScanListMemberAdd_Click(object sender, EventArgs e)
         {
             // A scan list holds at most 16 members.
-            if (listScanListMember[currentScanList].Rows.Count >= 16)
+            if (listScanListMember[currentScanList].Rows.Count >= SCAN_LIST_MEMBER_SIZE)
                 return;
             if (listView_ScanListUsableMember.Items.Count > 0)
             {

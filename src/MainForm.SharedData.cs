@@ -41,7 +41,7 @@ namespace ClientProgrammingSoftwave
     /// <summary>
     /// Fixed at 64 slots. An index outside 0..63 throws IndexOutOfRangeException.
     /// </summary>
-    public static int[] channelNum = new int[64];
+    public static int[] channelNum = new int[ZONE_SIZE_MAX];
     public static int linkmanNum = 0;
     public static int rxGroupListNum = 0;
     public static int SMS_Num = 0;

@@ -44,14 +44,14 @@ namespace ClientProgrammingSoftwave
 
                                 // A zone holds at most 16 channels. The count is raised before the
                                 // name is chosen.
-                                if (channelNum[currentZone] < 16) { channelNum[currentZone]++; }
+                                if (channelNum[currentZone] < CHANNEL_SIZE) { channelNum[currentZone]++; }
                                 else { return; }
 
                                 string str = "";
                                 // Picks the lowest "Channel N" not yet used in this zone. While
                                 // channelNum matches the list length, at most 15 names exist at
                                 // this point, so one of the 16 candidates is always free.
-                                for (int i = 1; i <= 16; i++)
+                                for (int i = 1; i <= CHANNEL_SIZE; i++)
                                 {
                                     str = "Channel " + i.ToString();
                                     if (!stringCompare(listChannelName[currentZone], str)) { break; }
@@ -222,7 +222,7 @@ namespace ClientProgrammingSoftwave
                     if (Encoding.GetEncoding("GBK").GetByteCount(textBox_ZoneName.SelectedText) < 1) { e.Handled = true; return; }
                 }
             }
-            else if (Encoding.GetEncoding("GBK").GetByteCount(textBox_ZoneName.Text) >= 16)
+            else if (Encoding.GetEncoding("GBK").GetByteCount(textBox_ZoneName.Text) >= INPUT_MAX_LENGTH_SIZE)
             {
                 if (e.KeyChar != 8)
                 {
@@ -248,7 +248,7 @@ namespace ClientProgrammingSoftwave
             {
                 // Pasting can still exceed 16 bytes, so the full length is checked again here and
                 // the stored name restored.
-                if(Encoding.GetEncoding("GBK").GetByteCount(textBox_ZoneName.Text) > 16)
+                if(Encoding.GetEncoding("GBK").GetByteCount(textBox_ZoneName.Text) > INPUT_MAX_LENGTH_SIZE)
                 {
                     textBox_ZoneName.Text =  listZoneName[currentZone];
                     MessageBox.Show("Input length out of range!", "Alert", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -284,7 +284,7 @@ namespace ClientProgrammingSoftwave
                     if (Encoding.GetEncoding("GBK").GetByteCount(textBox_ChannelName.SelectedText) < 1) { e.Handled = true; return; }
                 }
             }
-            else if (Encoding.GetEncoding("GBK").GetByteCount(textBox_ChannelName.Text) >= 16)
+            else if (Encoding.GetEncoding("GBK").GetByteCount(textBox_ChannelName.Text) >= INPUT_MAX_LENGTH_SIZE)
             {
                 if (e.KeyChar != 8)
                 {
@@ -306,7 +306,7 @@ namespace ClientProgrammingSoftwave
         {
             if (focusText != textBox_ChannelName.Text)
             {
-                if (Encoding.GetEncoding("GBK").GetByteCount(textBox_ChannelName.Text) > 16)
+                if (Encoding.GetEncoding("GBK").GetByteCount(textBox_ChannelName.Text) > INPUT_MAX_LENGTH_SIZE)
                 {
                     textBox_ChannelName.Text = listChannelName[currentZone][currentChannel];
                     MessageBox.Show("Input length out of range!", "Alert", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -835,7 +835,7 @@ namespace ClientProgrammingSoftwave
                         // (unused zones are 0), then five counts (contacts, groups, messages, scan
                         // lists, keys) and 4 zero bytes. That makes 74 bytes in all.
                         buf[index++] = (byte)MainForm.zoneNum;
-                        for (int i = 0; i < 64; i++)
+                        for (int i = 0; i < MainForm.ZONE_SIZE_MAX; i++)
                         {
                             if (i < MainForm.zoneNum)
                             {
@@ -1343,7 +1343,7 @@ namespace ClientProgrammingSoftwave
             {
                 if (i < listByte[tmpIndex][index - 1])
                 {
-                    if ((listByte[tmpIndex][index + i] < 1) || (listByte[tmpIndex][index + i] > 16))
+                    if ((listByte[tmpIndex][index + i] < 1) || (listByte[tmpIndex][index + i] > MainForm.CHANNEL_SIZE))
                     {
                         return false;
                     }
@@ -1722,10 +1722,10 @@ namespace ClientProgrammingSoftwave
                 int num = listByte[tmpIndex][index];
                 // A member count above 10 is treated as an empty list rather than read past the
                 // members.
-                if (num > 10)		num = 0;
+                if (num > MainForm.RX_GROUP_LIST_MEMBER_SIZE)		num = 0;
                 index++;
 
-                for (int j = 0; j < 10; j++)
+                for (int j = 0; j < MainForm.RX_GROUP_LIST_MEMBER_SIZE; j++)
                 {
                     if (j >= num)
                     {
@@ -1780,9 +1780,9 @@ namespace ClientProgrammingSoftwave
                 int num = listByte[tmpIndex][index];
                 // A member count above 16 is treated as an empty scan list. Each member is a zone
                 // byte followed by a channel byte.
-                if (num > 16)		num = 0;
+                if (num > MainForm.SCAN_LIST_MEMBER_SIZE)		num = 0;
                 index++;
-                for (int j = 0; j < 16; j++)
+                for (int j = 0; j < MainForm.SCAN_LIST_MEMBER_SIZE; j++)
                 {
                     if ((j) >= num)
                     {

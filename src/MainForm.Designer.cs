@@ -153,7 +153,7 @@ namespace ClientProgrammingSoftwave
         // Encrypt Extend
         private void dataGridView3_CellKeyPress(object sender, KeyPressEventArgs e)
         {
-            int aChar = (Int32)e.KeyChar;
+            int aChar = e.KeyChar;
 
             switch (this.dataGridView3.CurrentCell.ColumnIndex)
             {

@@ -33,7 +33,7 @@ namespace ClientProgrammingSoftwave
                     string[] zoneConfig;
                     string[] channelName_i;
                     string[] channelInfo_ij;
-                    string[] linkmanInfo; ;
+                    string[] linkmanInfo;
                     string[] rxGroupListName;
                     string[] rxGroupListMember;
                     string[] sMSInfo;

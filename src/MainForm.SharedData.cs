@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
-using System.IO.Ports;
-using System.Net.Sockets;
 using System.Windows.Forms;
-using ClientProgrammingSoftwave;
 
 namespace ClientProgrammingSoftwave
 {

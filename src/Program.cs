@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ClientProgrammingSoftwave;
 
 namespace ClientProgrammingSoftwave
 {
@@ -15,7 +14,7 @@ namespace ClientProgrammingSoftwave
       Application.EnableVisualStyles();
       // This must run before any window is created, or it throws.
       Application.SetCompatibleTextRenderingDefault(false);
-      Application.Run((Form) new MainForm());
+      Application.Run(new MainForm());
     }
   }
 }

@@ -1405,7 +1405,7 @@ namespace ClientProgrammingSoftwave
             MainForm.dtBaseConfigInfo.Rows[0]["SavePowerMode"] = listByte[tmpIndex][index++];        //省电功能
             MainForm.dtBaseConfigInfo.Rows[0]["TOT"] = listByte[tmpIndex][index++];        //发射超时时间
             // Three-byte little-endian ID. For example, bytes 87 D6 12 give 0x12D687 = 1234567.
-            Int32 tmpLocalID = ((Int32)listByte[tmpIndex][index + 2] << 16) | ((Int32)listByte[tmpIndex][index + 1] << 8) | listByte[tmpIndex][index];
+            Int32 tmpLocalID = (listByte[tmpIndex][index + 2] << 16) | (listByte[tmpIndex][index + 1] << 8) | listByte[tmpIndex][index];
             MainForm.dtBaseConfigInfo.Rows[0]["LocalID"] = tmpLocalID.ToString();
             index += 3;
             MainForm.dtBaseConfigInfo.Rows[0]["VoxLevel"] = listByte[tmpIndex][index++];        //VOX等级
@@ -1494,13 +1494,13 @@ namespace ClientProgrammingSoftwave
                         #region 前面
                         DataRow dr = MainForm.listChannelInfo[i].NewRow();
                         MainForm.listChannelInfo[i].Rows.Add(dr);
-                        Int32 tmpNum = ((Int32)listByte[tmpIndex][index + 3] << 24) | ((Int32)listByte[tmpIndex][index + 2] << 16) | ((Int32)listByte[tmpIndex][index + 1] << 8) | listByte[tmpIndex][index];
+                        Int32 tmpNum = (listByte[tmpIndex][index + 3] << 24) | (listByte[tmpIndex][index + 2] << 16) | (listByte[tmpIndex][index + 1] << 8) | listByte[tmpIndex][index];
                         // Frequencies are stored in Hz and shown in MHz to five decimals. For
                         // example, 145500000 becomes "145.50000".
-                        double tmp = (double)(tmpNum / 1000000.0);
+                        double tmp = tmpNum / 1000000.0;
                         MainForm.listChannelInfo[i].Rows[j * 4 + k]["RxFreq"] = string.Format("{0:F5}", tmp);
-                        tmpNum = ((Int32)listByte[tmpIndex][index + 7] << 24) | ((Int32)listByte[tmpIndex][index + 6] << 16) | ((Int32)listByte[tmpIndex][index + 5] << 8) | listByte[tmpIndex][index + 4];
-                        tmp = (double)(tmpNum / 1000000.0);
+                        tmpNum = (listByte[tmpIndex][index + 7] << 24) | (listByte[tmpIndex][index + 6] << 16) | (listByte[tmpIndex][index + 5] << 8) | listByte[tmpIndex][index + 4];
+                        tmp = tmpNum / 1000000.0;
                         MainForm.listChannelInfo[i].Rows[j * 4 + k]["TxFreq"] = string.Format("{0:F5}", tmp);
                         MainForm.listChannelInfo[i].Rows[j * 4 + k]["WorkMode"] = listByte[tmpIndex][index + 8] & 0x03;
                         MainForm.listChannelInfo[i].Rows[j * 4 + k]["PowerLevel"] = (listByte[tmpIndex][index + 8] & 0x04) >> 2;
@@ -1530,7 +1530,7 @@ namespace ClientProgrammingSoftwave
                                 MainForm.listChannelInfo[i].Rows[j * 4 + k]["RxSubType"] = 1;
                                 tmp2 &= 0x0FFF;
                                 // CTCSS is stored in tenths, so 670 becomes "67.0".
-                                double tmp3 = (double)(tmp2 / 10.0);
+                                double tmp3 = tmp2 / 10.0;
                                 MainForm.listChannelInfo[i].Rows[j * 4 + k]["Rx_CTCSS"] = string.Format("{0:F1}", tmp3);
                                 MainForm.listChannelInfo[i].Rows[j * 4 + k]["Rx_DCS"] = "017";
                                 break;
@@ -1561,7 +1561,7 @@ namespace ClientProgrammingSoftwave
                             case 0x0000:
                                 MainForm.listChannelInfo[i].Rows[j * 4 + k]["TxSubType"] = 1;
                                 tmp2 &= 0x0FFF;
-                                double tmp3 = (double)(tmp2 / 10.0);
+                                double tmp3 = tmp2 / 10.0;
                                 MainForm.listChannelInfo[i].Rows[j * 4 + k]["Tx_CTCSS"] = string.Format("{0:F1}", tmp3);
                                 MainForm.listChannelInfo[i].Rows[j * 4 + k]["Tx_DCS"] = "017";
                                 break;
@@ -1701,7 +1701,7 @@ namespace ClientProgrammingSoftwave
                     index++;
                     tmp[0] = byteArrayToString(listByte[tmpIndex], index, 17);
                     index += 17;
-                    Int32 tmpLinkmanID = ((Int32)listByte[tmpIndex][index + 2] << 16) | ((Int32)listByte[tmpIndex][index + 1] << 8) | listByte[tmpIndex][index];
+                    Int32 tmpLinkmanID = (listByte[tmpIndex][index + 2] << 16) | (listByte[tmpIndex][index + 1] << 8) | listByte[tmpIndex][index];
                     tmp[2] = tmpLinkmanID.ToString();
                     MainForm.dtLinkman.Rows.Add(tmp[0], tmp[1], tmp[2]);
                     index += 3;
@@ -1733,7 +1733,7 @@ namespace ClientProgrammingSoftwave
                     }
                     // Each member takes 4 bytes: a position byte, which is skipped, and a 3-byte
                     // little-endian ID at +1..+3.
-                    int tmpListRxGroupListMember = ((int)listByte[tmpIndex][index + 3] << 16) | ((int)listByte[tmpIndex][index + 2] << 8) | (int)listByte[tmpIndex][index + 1];
+                    int tmpListRxGroupListMember = (listByte[tmpIndex][index + 3] << 16) | (listByte[tmpIndex][index + 2] << 8) | listByte[tmpIndex][index + 1];
                     MainForm.listRxGroupListMember[i].Add(tmpListRxGroupListMember);
                     index += 4;
                 }
@@ -1887,7 +1887,7 @@ namespace ClientProgrammingSoftwave
             }
             for (int i = 0; i < (len - tmp.Length); i++)
             {
-                dest[i + destIndex + tmp.Length] = (byte)0x00;
+                dest[i + destIndex + tmp.Length] = 0x00;
             }
         }
 
@@ -1928,9 +1928,7 @@ namespace ClientProgrammingSoftwave
                 }
                 i++;
             }
-            string tmp = System.Text.Encoding.GetEncoding("GBK").GetString((byte[])(from b in src.Skip(srcIndex).Take(i) select b).ToArray());
-
-            return tmp;
+            return System.Text.Encoding.GetEncoding("GBK").GetString(src.Skip(srcIndex).Take(i).ToArray());
         }
 
         /// <summary>

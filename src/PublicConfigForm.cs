@@ -712,7 +712,7 @@ namespace ClientProgrammingSoftwave
             if (len < buf[5] + 8) return;
             // The CRC covers the 6 header bytes plus the payload, matching what sendDataHandle
             // computes.
-            UInt16 crcData = crc16(buf, (UInt16)(buf[5] + 6));
+            UInt16 crcData = crc16(buf, buf[5] + 6);
             int tempHex = (buf[buf[5] + 7] << 8) | buf[buf[5] + 6];
             UInt16 crcUpdateData = (UInt16)tempHex;
             if (crcData != crcUpdateData)
@@ -1033,7 +1033,7 @@ namespace ClientProgrammingSoftwave
             // The payload length fits in a single byte, so the payload must stay at or below 255
             // bytes.
             txBuf[5] = (byte)(bufLen - 6);
-            UInt16 crcData = crc16(txBuf, (UInt16)(txBuf[5] + 6));
+            UInt16 crcData = crc16(txBuf, txBuf[5] + 6);
             txBuf[txBuf[5] + 6] = (byte)crcData;
             txBuf[txBuf[5] + 7] = (byte)(crcData >> 8);
             if (serialPort1.IsOpen)

@@ -32,10 +32,10 @@ namespace ClientProgrammingSoftwave
         private byte cmdPage;
         private byte cmdPart;
 
-        public ProgramForm(bool value)
+        public ProgramForm(bool write)
         {
             InitializeComponent();
-            programState = value;
+            programState = write;
             if (programState == true)
             {
                 this.Text = "Write";
